@@ -226,7 +226,7 @@ namespace DupliFinder
 
         public static string GetSizeinString(long fileSize)
         {
-            string _sizen_String =string.Empty;   
+            string sizeString =string.Empty;   
 
             // Each unit step is a factor of 1024, so 1536 gives "1.5 KB" and 1572864 gives "1.5
             // MB". Exact powers land in the higher unit: 1024 is "1 KB", not "1024 B".
@@ -236,28 +236,28 @@ namespace DupliFinder
                 // both ways, and then Math.Round to one decimal. Math.Round uses banker's rounding
                 // by default, so an exact midpoint goes to the even digit.
                 string temp =(fileSize/1024d).ToString();
-                _sizen_String = Math.Round(double.Parse(temp),1) + " KB";
+                sizeString = Math.Round(double.Parse(temp),1) + " KB";
             }
             else if (fileSize >= 1048576 && fileSize < 1073741824)
             {
                 string temp = (fileSize/1048576d).ToString();
-                _sizen_String = Math.Round(double.Parse(temp), 1) + " MB";
+                sizeString = Math.Round(double.Parse(temp), 1) + " MB";
             }
             else if (fileSize >= 1073741824 && fileSize < 1099511627776)
             {
                 string temp = (fileSize/1073741824d).ToString();
-                _sizen_String = Math.Round(double.Parse(temp), 1) + " GB";
+                sizeString = Math.Round(double.Parse(temp), 1) + " GB";
             }
             else if (fileSize >= 1099511627776)
             {
                 string temp = (fileSize/1099511627776d).ToString();
-                _sizen_String = Math.Round(double.Parse(temp), 1) + " TB";
+                sizeString = Math.Round(double.Parse(temp), 1) + " TB";
             }
             else if (fileSize<1024)
             {
-                _sizen_String = fileSize + " B";
+                sizeString = fileSize + " B";
             }
-            return _sizen_String;
+            return sizeString;
         }
 
         /// <summary>
