@@ -144,7 +144,7 @@ namespace DupliFinder
         /// <summary>
         /// The count is held as a string, "0" at start.
         /// </summary>
-        public static string DuplicateGroupFound = (0).ToString();
+        public static string DuplicateGroupFound = "0";
 
 
         /// <summary>
@@ -212,7 +212,7 @@ namespace DupliFinder
 
             // The group count is kept as text and restored to "0", which matches its initial
             // value.
-            DuplicateGroupFound = (0).ToString();
+            DuplicateGroupFound = "0";
 
             // CurrentFile starts as null, but after a reset it holds an empty string, so readers
             // see either value.
